@@ -1,0 +1,12 @@
+using System;
+
+namespace garretor
+{
+    public class Cmpname
+    {
+        public static string get_cmpname()
+        {
+            return Environment.MachineName;
+        }
+    }
+}

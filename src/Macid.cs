@@ -1,0 +1,10 @@
+namespace garretor
+{
+    public class Macid
+    {
+        public static string get_macid()
+        {
+            return RegisterHelper.GetNetCardMacAddress();
+        }
+    }
+}
