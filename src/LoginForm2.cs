@@ -4,6 +4,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
 using garretor.Properties;
@@ -322,11 +323,11 @@ namespace garretor
         #endregion
         #region 检查E-MAIL
         /// <summary>
-        /// Every address is accepted, so the email checks never block input.
+        /// True when the text is an email address: a name, @, and a domain with a dot.
         /// </summary>
         private bool checkmail(string strCode)
         {
-            return true;
+            return Regex.IsMatch(strCode, @"^[\w.+-]+@[\w-]+(\.[\w-]+)+$");
         }
         #endregion
         #region 功能函数

@@ -63,7 +63,9 @@ namespace garretor
             window.TopMost = true;
             window.ShowInTaskbar = false;
             window.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            window.StartPosition = FormStartPosition.CenterScreen;
+            // Beside the dialogs, not over them: in the lower right of the screen.
+            window.StartPosition = FormStartPosition.Manual;
+            window.Location = new Point(Screen.PrimaryScreen.WorkingArea.Right - 420, Screen.PrimaryScreen.WorkingArea.Bottom - 180);
             window.AutoSize = true;
             window.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             lines = new FlowLayoutPanel();

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -100,10 +101,35 @@ namespace garretor.Tests
             Field<Control>(form, name).Text = text;
         }
 
-        public static void Click(object form, string name)
+        /// <summary>
+        /// Clicks the button, or calls the handler, of that name, and answers each message box
+        /// that it opens; returns the boxes as "caption: text".
+        /// </summary>
+        public static List<string> Click(object form, string name)
         {
-            Field<Button>(form, name).PerformClick();
+            List<string> boxes = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    boxes.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            FieldInfo field = form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            if (field != null)
+            {
+                ((Button)field.GetValue(form)).PerformClick();
+            }
+            else
+            {
+                form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
             Application.DoEvents();
+            timer.Dispose();
+            return boxes;
         }
 
         public static string[] NoticeLines()
