@@ -102,34 +102,48 @@ namespace garretor.Tests
         }
 
         /// <summary>
-        /// Clicks the button, or calls the handler, of that name, and answers each message box
-        /// that it opens; returns the boxes as "caption: text".
+        /// Clicks the button, or calls the handler, of that name; returns the message boxes that
+        /// the click opened.
         /// </summary>
         public static List<string> Click(object form, string name)
         {
-            List<string> boxes = new List<string>();
+            return Answering(() =>
+            {
+                FieldInfo field = form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                {
+                    ((Button)field.GetValue(form)).PerformClick();
+                }
+                else
+                {
+                    form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs the step and closes each window that it opens as a dialog; returns them, a message
+        /// box as "caption: text", another window by its name.
+        /// </summary>
+        public static List<string> Answering(Action step)
+        {
+            List<string> dialogs = new List<string>();
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToArray())
                 {
-                    boxes.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.Close();
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    dialogs.Add(text == null ? dialog.Name : dialog.Text + ": " + text.GetValue(dialog));
+                    dialog.Close();
                 }
             };
             timer.Start();
-            FieldInfo field = form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-            if (field != null)
-            {
-                ((Button)field.GetValue(form)).PerformClick();
-            }
-            else
-            {
-                form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-            }
+            step();
             Application.DoEvents();
             timer.Dispose();
-            return boxes;
+            return dialogs;
         }
 
         public static string[] NoticeLines()
