@@ -266,9 +266,10 @@ namespace garretor
                     this.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 NewAND.Hide();
+                NewAND.ShowItemError(ex.Message);
                 this.Show();
             }
         }

@@ -264,9 +264,10 @@ namespace garretor
                     NewAND.ShowItemError("连接超时。");
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 NewAND.Hide();
+                NewAND.ShowItemError(ex.Message);
             }
         }
         #endregion
@@ -348,9 +349,10 @@ namespace garretor
                     NewAND.ShowItemError("连接超时。");
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 NewAND.Hide();
+                NewAND.ShowItemError(ex.Message);
             }
         }
 

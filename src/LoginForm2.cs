@@ -50,8 +50,10 @@ namespace garretor
                     components.Dispose();
             }
             base.Dispose(disposing);
-            // Dispose ends the application, so cancel quits the program.
-            Application.Exit();
+            // Dispose ends the application unless a login has opened the main window, so cancel
+            // quits the program.
+            if (Application.OpenForms["NewForm"] == null)
+                Application.Exit();
         }
 
         private void InitializeComponent()
@@ -316,8 +318,9 @@ namespace garretor
                     NewAND.ShowItemError("连接超时。");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                NewAND.ShowItemError(ex.Message);
             }
         }
         #endregion
@@ -398,9 +401,10 @@ namespace garretor
                     NewAND.ShowItemError("连接超时。");
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 NewAND.Hide();
+                NewAND.ShowItemError(ex.Message);
             }
         }
 

@@ -34,10 +34,9 @@ namespace Imaging
         public static System.Drawing.Image BytesToImage(byte[] byteArrayIn)
         {
             System.Drawing.Image returnImage = null;
-            using (MemoryStream ms = new MemoryStream(byteArrayIn))
-            {
-                returnImage = Image.FromStream(ms);
-            }
+            // The image reads from its stream for as long as it lives, so the stream stays open.
+            MemoryStream ms = new MemoryStream(byteArrayIn);
+            returnImage = Image.FromStream(ms);
             return returnImage;
         }
     }

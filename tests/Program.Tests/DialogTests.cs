@@ -47,6 +47,26 @@ namespace garretor.Tests
             Assert.Contains("密码长度为5-20个字符。", Login(open(), "someone@example.com", "abcd"));
             Assert.Contains("密码长度为5-20个字符。", Login(open(), "someone@example.com", new string('a', 21)));
             Assert.Contains(Server.Refusal, Login(open(), "someone@example.com", "secret1"));
+
+            Assert.Contains(Forms.NoAddressError, Forms.WithNoAddress(() => Login(open(), "someone@example.com", "secret1")));
+        }
+
+        [Fact]
+        public void ClosingLoginForm2AfterTheMainWindowOpenedLeavesTheMainWindowOpen()
+        {
+            bool open = false;
+            Forms.Run(() =>
+            {
+                LoginForm2 login = new LoginForm2(null);
+                login.Show();
+                NewForm main = new NewForm();
+                main.Show();
+                login.Close();
+                Application.DoEvents();
+                open = Forms.Open<NewForm>();
+                main.Dispose();
+            });
+            Assert.True(open);
         }
 
         [Fact]

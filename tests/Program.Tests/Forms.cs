@@ -146,6 +146,28 @@ namespace garretor.Tests
             return dialogs;
         }
 
+        public const string NoAddress = "127.0.0.1:8731/soft.asmx";
+
+        public static readonly string NoAddressError = Assert.Throws<UriFormatException>(() => new Uri(NoAddress)).Message;
+
+        /// <summary>
+        /// Runs the step with config.ini's url set to an address that is none, so the soft
+        /// client throws; then puts the url back.
+        /// </summary>
+        public static T WithNoAddress<T>(Func<T> step)
+        {
+            string url = Soft.IniRead("soft", "url");
+            Soft.IniWrite("soft", "url", NoAddress);
+            try
+            {
+                return step();
+            }
+            finally
+            {
+                Soft.IniWrite("soft", "url", url);
+            }
+        }
+
         public static string[] NoticeLines()
         {
             Form window = Application.OpenForms["NewAND"];

@@ -51,19 +51,11 @@ namespace garretor.Tests
         }
 
         [Fact]
-        public void WithTheLicenceCheckOffTheMainWindowOpens()
+        public void SignInWithAUrlThatIsNoAddressSaysWhy()
         {
-            Soft.authorize_check = "0";
-            try
-            {
-                var seen = SignIn();
-                Assert.False(seen.open);
-                Assert.True(seen.main);
-            }
-            finally
-            {
-                Soft.authorize_check = "1";
-            }
+            var seen = Forms.WithNoAddress(SignIn);
+            Assert.True(seen.open);
+            Assert.Contains(Forms.NoAddressError, seen.notice);
         }
 
         [Fact]
