@@ -146,7 +146,7 @@ namespace garretor.Tests
             return dialogs;
         }
 
-        public const string NoAddress = "127.0.0.1:8731/soft.asmx";
+        private const string NoAddress = "127.0.0.1:8731/soft.asmx";
 
         public static readonly string NoAddressError = Assert.Throws<UriFormatException>(() => new Uri(NoAddress)).Message;
 
