@@ -212,17 +212,17 @@ namespace garretor
                 //更新授权状态
                 if (Soft.authorize_check == "1")
                 {
-                    authorize_sign sss = new authorize_sign();
+                    authorize_sign sign = new authorize_sign();
                     //检查基础信息
-                    if (sss.set_baseinfo(textBox1.Text, textBox2.Text, Cpuid.get_cpuid(), Macid.get_macid()))
+                    if (sign.set_baseinfo(textBox1.Text, textBox2.Text, Cpuid.get_cpuid(), Macid.get_macid()))
                     {
-                        if (sss.get_authorizeinfo_base())
+                        if (sign.get_authorizeinfo_base())
                         {
                             NewAND.Hide();
                             NewAND.ShowItemWarning("授权验证中,请稍候。如点击 <font color='#FF0000'><b>解绑账号</b></font> 解绑无效,请点击 <font color='#FF0000'><b>解绑电脑</b></font>。");
                             // True means the licence is already usable here, so no import or bind
                             // step is needed.
-                            if (sss.get_authorizeinfo_noguidopen(soft_id))
+                            if (sign.get_authorizeinfo_noguidopen(soft_id))
                             {
                                 NewAND.Hide();
                                 Form mainform = new NewForm();
@@ -235,7 +235,7 @@ namespace garretor
                                 NewAND.Hide();
                                 NewAND.Show(new string[] { "导入授权信息.", "绑定当前电脑..." });
                                 // This imports the licence and binds it to this computer.
-                                if (sss.get_authorizeinfo(soft_id))
+                                if (sign.get_authorizeinfo(soft_id))
                                 {
                                     NewAND.Hide();
                                     Form mainform = new NewForm();
@@ -250,7 +250,7 @@ namespace garretor
                         }
                         else
                         {
-                            NewAND.ShowItemError(sss.Message);
+                            NewAND.ShowItemError(sign.Message);
                         }
                     }
                     else

@@ -118,11 +118,11 @@ namespace garretor
 
         private void startfindpwd_Click(object sender, EventArgs e)
         {
-            authorize_sign sss = new authorize_sign();
+            authorize_sign sign = new authorize_sign();
             // On success the form disposes itself; on failure it stays open and shows the server
             // message.
-            if (sss.authorize_findpwd(this.username.Text, this.findpwdmail.Text)) { base.Dispose(); }
-            else { MessageBox.Show(sss.Message, "提示"); }
+            if (sign.authorize_findpwd(this.username.Text, this.findpwdmail.Text)) { base.Dispose(); }
+            else { MessageBox.Show(sign.Message, "提示"); }
         }
 
         private void btn_cancel_Click(object sender, EventArgs e)

@@ -220,14 +220,14 @@ namespace garretor
 
             try
             {
-                authorize_sign sss = new authorize_sign();
+                authorize_sign sign = new authorize_sign();
                 //检查基础信息
-                if (sss.set_baseinfo(textBox1.Text, textBox2.Text, Cpuid.get_cpuid(), Macid.get_macid()))
+                if (sign.set_baseinfo(textBox1.Text, textBox2.Text, Cpuid.get_cpuid(), Macid.get_macid()))
                 {
-                    if (sss.get_authorizeinfo_base())
+                    if (sign.get_authorizeinfo_base())
                     {
                         //login check
-                        if (sss.User_id == "" || sss.User_id == null)
+                        if (sign.User_id == "" || sign.User_id == null)
                         {
                             NewAND.ShowItemError("不存在的账号。");
                         }
@@ -238,14 +238,14 @@ namespace garretor
                             // Only a setting of "1" sends a password reset straight after login.
                             if (Soft.xml_autolostpwd == "1")
                             {
-                                if (sss.authorize_findpwd(textBox1.Text, null))
+                                if (sign.authorize_findpwd(textBox1.Text, null))
                                 {
-                                    MessageBox.Show(sss.Message, "提示");
-                                    NewAND.ShowItemError(sss.Message);
+                                    MessageBox.Show(sign.Message, "提示");
+                                    NewAND.ShowItemError(sign.Message);
                                 }
                                 else
                                 {
-                                    NewAND.ShowItemError(sss.Message);
+                                    NewAND.ShowItemError(sign.Message);
                                 }
                             }
                             else
@@ -256,7 +256,7 @@ namespace garretor
                     }
                     else
                     {
-                        NewAND.ShowItemError(sss.Message);
+                        NewAND.ShowItemError(sign.Message);
                     }
                 }
                 else
@@ -315,33 +315,33 @@ namespace garretor
             NewAND.Show(new string[] { "密码找回中....." });
             try
             {
-                authorize_sign sss = new authorize_sign();
+                authorize_sign sign = new authorize_sign();
                 //检查基础信息
-                if (sss.set_baseinfo(textBox1.Text, null, Cpuid.get_cpuid(), Macid.get_macid()))
+                if (sign.set_baseinfo(textBox1.Text, null, Cpuid.get_cpuid(), Macid.get_macid()))
                 {
-                    if (sss.get_authorizeinfo_base())
+                    if (sign.get_authorizeinfo_base())
                     {
                         //login check
-                        if (sss.User_id == "" || sss.User_id == null)
+                        if (sign.User_id == "" || sign.User_id == null)
                         {
                             NewAND.ShowItemError("不存在的账号。");
                         }
                         else
                         {
                             // Both outcomes show the server's message.
-                            if (sss.authorize_findpwd(textBox1.Text, null))
+                            if (sign.authorize_findpwd(textBox1.Text, null))
                             {
-                                NewAND.ShowItemError(sss.Message);
+                                NewAND.ShowItemError(sign.Message);
                             }
                             else
                             {
-                                NewAND.ShowItemError(sss.Message);
+                                NewAND.ShowItemError(sign.Message);
                             }
                         }
                     }
                     else
                     {
-                        NewAND.ShowItemError(sss.Message);
+                        NewAND.ShowItemError(sign.Message);
                     }
                 }
                 else

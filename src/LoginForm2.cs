@@ -244,14 +244,14 @@ namespace garretor
 
             try
             {
-                authorize_sign sss = new authorize_sign();
+                authorize_sign sign = new authorize_sign();
                 //检查基础信息
-                if (sss.set_baseinfo(textBox1.Text, textBox2.Text, Cpuid.get_cpuid(), Macid.get_macid()))
+                if (sign.set_baseinfo(textBox1.Text, textBox2.Text, Cpuid.get_cpuid(), Macid.get_macid()))
                 {
-                    if (sss.get_authorizeinfo_base())
+                    if (sign.get_authorizeinfo_base())
                     {
                         //login check
-                        if (sss.User_id == "" || sss.User_id == null)
+                        if (sign.User_id == "" || sign.User_id == null)
                         {
                             NewAND.ShowItemError("不存在的账号。");
                         }
@@ -265,15 +265,15 @@ namespace garretor
                             {
                                 // After a successful reset the dialog stays open so the user can
                                 // sign in with the new password.
-                                if (sss.authorize_findpwd(textBox1.Text, null))
+                                if (sign.authorize_findpwd(textBox1.Text, null))
                                 {
                                     NewAND.ShowItemError("申请密码重置成功。重置后密码已发送到您的登陆邮箱，请尽快登陆查看。");
                                     NewAND.ShowItemWarning("尊重原创,远离盗版,避免损失,感谢有你的支持。");
                                 }
-                                else if (sss.Message == "您的本日密码重置次数已用完。")
+                                else if (sign.Message == "您的本日密码重置次数已用完。")
                                 {
-                                    MessageBox.Show(sss.Message, "提示");
-                                    NewAND.ShowItemError(sss.Message);
+                                    MessageBox.Show(sign.Message, "提示");
+                                    NewAND.ShowItemError(sign.Message);
 
 
                                     NewAND.Show("初始化界面中....");
@@ -286,7 +286,7 @@ namespace garretor
                                 }
                                 else
                                 {
-                                    NewAND.ShowItemError(sss.Message);
+                                    NewAND.ShowItemError(sign.Message);
                                     NewAND.ShowItemWarning("尊重原创,远离盗版,避免损失,感谢有你的支持。");
                                     NewAND.Show("初始化界面中....");
                                     Form mainform = new NewForm();
@@ -310,7 +310,7 @@ namespace garretor
                     }
                     else
                     {
-                        NewAND.ShowItemError(sss.Message);
+                        NewAND.ShowItemError(sign.Message);
                     }
                 }
                 else
@@ -367,33 +367,33 @@ namespace garretor
             NewAND.Show(new string[] { "密码找回中....." });
             try
             {
-                authorize_sign sss = new authorize_sign();
+                authorize_sign sign = new authorize_sign();
                 //检查基础信息
-                if (sss.set_baseinfo(textBox1.Text, null, Cpuid.get_cpuid(), Macid.get_macid()))
+                if (sign.set_baseinfo(textBox1.Text, null, Cpuid.get_cpuid(), Macid.get_macid()))
                 {
-                    if (sss.get_authorizeinfo_base())
+                    if (sign.get_authorizeinfo_base())
                     {
                         //login check
-                        if (sss.User_id == "" || sss.User_id == null)
+                        if (sign.User_id == "" || sign.User_id == null)
                         {
                             NewAND.ShowItemError("不存在的账号。");
                         }
                         else
                         {
-                            if (sss.authorize_findpwd(textBox1.Text, null))
+                            if (sign.authorize_findpwd(textBox1.Text, null))
                             {
                                 NewAND.ShowItemError("申请密码重置成功。重置后密码已发送到您的登陆邮箱，请尽快登陆查看。");
                                 NewAND.ShowItemWarning("尊重原创,远离盗版,避免损失,感谢有你的支持。");
                             }
                             else
                             {
-                                NewAND.ShowItemError(sss.Message);
+                                NewAND.ShowItemError(sign.Message);
                             }
                         }
                     }
                     else
                     {
-                        NewAND.ShowItemError(sss.Message);
+                        NewAND.ShowItemError(sign.Message);
                     }
                 }
                 else

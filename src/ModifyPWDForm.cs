@@ -52,14 +52,14 @@ namespace garretor
             {
                 return;
             }
-            authorize_sign sss = new authorize_sign();
-            if (sss.Send(new SoftClient().MP, "user_name", textBox1.Text, "user_pwd", textBox2.Text, "new_pwd", textBox3.Text))
+            authorize_sign sign = new authorize_sign();
+            if (sign.Send(new SoftClient().MP, "user_name", textBox1.Text, "user_pwd", textBox2.Text, "new_pwd", textBox3.Text))
             {
                 MessageBox.Show("密码修改成功。", "提示");
             }
             else
             {
-                MessageBox.Show(sss.Message, "提示");
+                MessageBox.Show(sign.Message, "提示");
             }
         }
 

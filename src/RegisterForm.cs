@@ -320,14 +320,14 @@ namespace garretor
                 toolStripStatusLabel1.Text = "请填写完整的注册信息。";
                 return;
             }
-            authorize_sign sss = new authorize_sign();
-            if (sss.Send(new SoftClient().RU, "user_email", textBox1.Text, "user_pwd", textBox2.Text, "user_name", textBox3.Text, "qq", textBox4.Text, "phone", textBox5.Text, "macid", label7.Text, "cpuid", label9.Text, "cmpname", label11.Text))
+            authorize_sign sign = new authorize_sign();
+            if (sign.Send(new SoftClient().RU, "user_email", textBox1.Text, "user_pwd", textBox2.Text, "user_name", textBox3.Text, "qq", textBox4.Text, "phone", textBox5.Text, "macid", label7.Text, "cpuid", label9.Text, "cmpname", label11.Text))
             {
                 toolStripStatusLabel1.Text = "注册成功。";
             }
             else
             {
-                toolStripStatusLabel1.Text = sss.Message;
+                toolStripStatusLabel1.Text = sign.Message;
             }
         }
 

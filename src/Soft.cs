@@ -61,8 +61,8 @@ namespace garretor
         /// </summary>
         public static void SoftUpdate(int soft_id,int soft_localversion)
         {
-            authorize_sign sss = new authorize_sign();
-            if (sss.get_updateinfo(soft_id, soft_localversion))
+            authorize_sign sign = new authorize_sign();
+            if (sign.get_updateinfo(soft_id, soft_localversion))
             {
                 if (Soft.xml_softdata_version != "" && Soft.xml_softdata_version != null)
                 {
@@ -84,9 +84,9 @@ namespace garretor
         {
             try
             {
-                authorize_sign sss = new authorize_sign();
+                authorize_sign sign = new authorize_sign();
 
-                if (sss.update_authorize_offlineinfo(Macid.get_macid(), authorize_id, UserActionClass.Offline))
+                if (sign.update_authorize_offlineinfo(Macid.get_macid(), authorize_id, UserActionClass.Offline))
                 {
                     return null;
                 }
