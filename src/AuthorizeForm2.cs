@@ -27,7 +27,7 @@ namespace garretor
         private DevComponents.DotNetBar.Controls.TextBoxX textBox1;
         private DevComponents.DotNetBar.Controls.TextBoxX textBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.LinkLabel linklost;
+        private System.Windows.Forms.LinkLabel linkQQGroup;
         private DevComponents.DotNetBar.BalloonTip balloonTip1;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.LinkLabel linkRemote;
@@ -85,7 +85,7 @@ namespace garretor
             this.textBox1 = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.textBox2 = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.linklost = new System.Windows.Forms.LinkLabel();
+            this.linkQQGroup = new System.Windows.Forms.LinkLabel();
             this.balloonTip1 = new DevComponents.DotNetBar.BalloonTip();
             this.label1 = new System.Windows.Forms.Label();
             this.linkRemote = new System.Windows.Forms.LinkLabel();
@@ -154,15 +154,15 @@ namespace garretor
             this.label1.Size = new System.Drawing.Size(150, 20);
             this.label1.TabIndex = 6;
             // 
-            // linklost
+            // linkQQGroup
             // 
-            this.linklost.Location = new System.Drawing.Point(180, 135);
-            this.linklost.Name = "linklost";
-            this.linklost.Size = new System.Drawing.Size(70, 20);
-            this.linklost.TabIndex = 7;
-            this.linklost.TabStop = true;
-            this.linklost.Text = "加入群组";
-            this.linklost.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linklost_LinkClicked);
+            this.linkQQGroup.Location = new System.Drawing.Point(180, 135);
+            this.linkQQGroup.Name = "linkQQGroup";
+            this.linkQQGroup.Size = new System.Drawing.Size(70, 20);
+            this.linkQQGroup.TabIndex = 7;
+            this.linkQQGroup.TabStop = true;
+            this.linkQQGroup.Text = "加入群组";
+            this.linkQQGroup.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkQQGroup_LinkClicked);
             // 
             // linkRemote
             // 
@@ -185,7 +185,7 @@ namespace garretor
             this.Controls.Add(this.btn_cancel);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.linklost);
+            this.Controls.Add(this.linkQQGroup);
             this.Controls.Add(this.linkRemote);
             this.Name = "AuthorizeForm2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -274,7 +274,7 @@ namespace garretor
             }
         }
 
-        private void linklost_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkQQGroup_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process proc = new Process();
             // Soft.qqgroup is handed to the shell, so it may be a URL or a file path.

@@ -154,7 +154,7 @@ namespace garretor
             this.linkQQ1.TabIndex = 9;
             this.linkQQ1.TabStop = true;
             this.linkQQ1.Text = "客服1";
-            this.linkQQ1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.label4_Click);
+            this.linkQQ1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkQQ1_LinkClicked);
             // 
             // linkQQ2
             // 
@@ -164,7 +164,7 @@ namespace garretor
             this.linkQQ2.TabIndex = 10;
             this.linkQQ2.TabStop = true;
             this.linkQQ2.Text = "客服2";
-            this.linkQQ2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.label5_Click);
+            this.linkQQ2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkQQ2_LinkClicked);
             // 
             // errorProvider1
             // 
@@ -356,7 +356,7 @@ namespace garretor
             }
         }
 
-        private void label4_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkQQ1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process proc = new Process();
             // Each support link carries a fixed uin in the QQ chat URL.
@@ -364,7 +364,7 @@ namespace garretor
             proc.Start();
         }
 
-        private void label5_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkQQ2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process proc = new Process();
             proc.StartInfo.FileName = "http://wpa.qq.com/msgrd?v=3&uin=10000002&site=qq&menu=yes";

@@ -33,7 +33,7 @@ namespace garretor
         private DevComponents.DotNetBar.Controls.TextBoxX textBox1;
         private DevComponents.DotNetBar.Controls.TextBoxX textBox2;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.Label lblBuy1px;
+        private System.Windows.Forms.Label lblBuy;
         private System.Windows.Forms.Form mainform;
 
         public LoginForm2(System.Windows.Forms.Form mainform)
@@ -73,7 +73,7 @@ namespace garretor
             this.textBox1 = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.textBox2 = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.lblBuy1px = new System.Windows.Forms.Label();
+            this.lblBuy = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // pictureBox1
@@ -168,7 +168,7 @@ namespace garretor
             this.linkQQ1.TabIndex = 9;
             this.linkQQ1.TabStop = true;
             this.linkQQ1.Text = "客服1";
-            this.linkQQ1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.label4_Click);
+            this.linkQQ1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkQQ1_LinkClicked);
             // 
             // linkQQ2
             // 
@@ -178,17 +178,17 @@ namespace garretor
             this.linkQQ2.TabIndex = 10;
             this.linkQQ2.TabStop = true;
             this.linkQQ2.Text = "客服2";
-            this.linkQQ2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.label5_Click);
+            this.linkQQ2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkQQ2_LinkClicked);
             // 
-            // lblBuy1px
+            // lblBuy
             // 
-            this.lblBuy1px.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblBuy1px.Location = new System.Drawing.Point(270, 155);
-            this.lblBuy1px.Name = "lblBuy1px";
-            this.lblBuy1px.Size = new System.Drawing.Size(70, 20);
-            this.lblBuy1px.TabIndex = 11;
-            this.lblBuy1px.Text = "购买授权";
-            this.lblBuy1px.Click += new System.EventHandler(this.lblBuy1px_Click);
+            this.lblBuy.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblBuy.Location = new System.Drawing.Point(270, 155);
+            this.lblBuy.Name = "lblBuy";
+            this.lblBuy.Size = new System.Drawing.Size(70, 20);
+            this.lblBuy.TabIndex = 11;
+            this.lblBuy.Text = "购买授权";
+            this.lblBuy.Click += new System.EventHandler(this.lblBuy_Click);
             // 
             // errorProvider1
             // 
@@ -210,7 +210,7 @@ namespace garretor
             this.Controls.Add(this.linkFindPwd);
             this.Controls.Add(this.linkQQ1);
             this.Controls.Add(this.linkQQ2);
-            this.Controls.Add(this.lblBuy1px);
+            this.Controls.Add(this.lblBuy);
             this.Name = "LoginForm2";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "登录";
@@ -408,7 +408,7 @@ namespace garretor
             }
         }
 
-        private void lblBuy1px_Click(object sender, EventArgs e)
+        private void lblBuy_Click(object sender, EventArgs e)
         {
             Process proc = new Process();
             // The shop address opens in the default browser.
@@ -416,14 +416,14 @@ namespace garretor
             proc.Start();
         }
 
-        private void label4_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkQQ1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process proc = new Process();
             proc.StartInfo.FileName = "http://wpa.qq.com/msgrd?v=3&uin=10000001&site=qq&menu=yes";
             proc.Start();
         }
 
-        private void label5_Click(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkQQ2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process proc = new Process();
             proc.StartInfo.FileName = "http://wpa.qq.com/msgrd?v=3&uin=10000002&site=qq&menu=yes";
