@@ -20,7 +20,7 @@ namespace garretor
         {
             // Values are capped at 255 characters, so anything longer comes back truncated.
             StringBuilder temp = new StringBuilder(255);
-            int i = Win32Api.GetPrivateProfileString(section, key, "", temp, 255, System.AppDomain.CurrentDomain.BaseDirectory + "config.ini");
+            Win32Api.GetPrivateProfileString(section, key, "", temp, 255, System.AppDomain.CurrentDomain.BaseDirectory + "config.ini");
             return temp.ToString();
         }
         #endregion
@@ -46,9 +46,7 @@ namespace garretor
             // Encoding.Default is the system ANSI code page, not UTF-8.
             StreamWriter sw = new StreamWriter(fs, Encoding.Default);
             sw.WriteLine();
-            string date;
-            date = "[---" + DateTime.Now + "---]";
-            sw.WriteLine(date);
+            sw.WriteLine("[---" + DateTime.Now + "---]");
             sw.WriteLine("Error         ：" + logtext);
             sw.WriteLine();
             sw.Close();
@@ -66,11 +64,8 @@ namespace garretor
             {
                 if (Soft.xml_softdata_version != "" && Soft.xml_softdata_version != null)
                 {
-                    if (Soft.xml_softdata_version != "" && Soft.xml_softdata_version != null)
-                    {
-                        garretor.UpdateForm updateform = new garretor.UpdateForm();
-                        updateform.ShowDialog();
-                    }
+                    garretor.UpdateForm updateform = new garretor.UpdateForm();
+                    updateform.ShowDialog();
                 }
             }
         }

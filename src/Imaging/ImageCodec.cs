@@ -16,28 +16,20 @@ namespace Imaging
             Photo.Save(ms, Photo.RawFormat);
             ms.Close();
             // ToArray still works after Close, so the bytes are read after the stream is closed.
-            byte[] imgbytes = ms.ToArray();
-            return imgbytes;
+            return ms.ToArray();
         }
 
         /// 将 文件 读取为 byte流
         public static byte[] ReadFileBytes(string Photo)
         {
-            byte[] buffer;
-
             // The whole file is read into memory, and a missing file throws.
-            buffer = File.ReadAllBytes(Photo);
-
-            return buffer;
+            return File.ReadAllBytes(Photo);
         }
         /// 将 byte流 转换为 Image
         public static System.Drawing.Image BytesToImage(byte[] byteArrayIn)
         {
-            System.Drawing.Image returnImage = null;
             // The image reads from its stream for as long as it lives, so the stream stays open.
-            MemoryStream ms = new MemoryStream(byteArrayIn);
-            returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(new MemoryStream(byteArrayIn));
         }
     }
 }
